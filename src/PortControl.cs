@@ -39,6 +39,7 @@ namespace BradeVel.Drivers.LS_XGTCN
 
       #region 기본 설정 버튼을 다이얼로그의 밑줄과 90도를 유지하도록한다 (Windows의 UI가이드에 따름)
       Button bnDefault = (Button)ControlGet("bnDefault");
+      bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
       // This pins the button to the bottom-right corner using the panel size at construction; a
       // 300×200 panel and a 75×23 button put it at (225, 177).
       Point ptLocation = new Point(this.Size.Width - bnDefault.Size.Width, this.Size.Height - bnDefault.Size.Height);
