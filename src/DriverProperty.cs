@@ -27,11 +27,11 @@ namespace BradeVel.Drivers.LS_XGTCN
 			// The three device groups share one DeviceControl; ControlInitialize picks the address
 			// list later from the group string, so these names must match exactly.
 			if (Group == "guiportsio")
-				DriverGUI = (IDriverControl)new PortControl();
+				DriverGUI = new PortControl();
 			else if (Group == "guimachinesio")
-				DriverGUI = (IDriverControl)new MachineControl() ;
+				DriverGUI = new MachineControl();
 			else if (Group == "guibitdevice" || Group == "guiworddevice" || Group == "guidsystemdevice")
-				DriverGUI = (IDriverControl)new DeviceControl();
+				DriverGUI = new DeviceControl();
 
 			// An unknown group leaves DriverGUI null, and returning here keeps the casts below
 			// from dereferencing it.
