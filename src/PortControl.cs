@@ -7,7 +7,7 @@ using BradeVel.BaseClasses.EditDriver;
 namespace BradeVel.Drivers.LS_XGTCN
 {
 	/// <summary>
-	/// Summary description for PortCtrl.
+	/// Summary description for PortControl.
 	/// </summary>
 	public class PortControl : PortSIOControl
 	{
